@@ -1,0 +1,258 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using MaterialSkin;
+
+namespace SylaLor.Controls
+{
+    public partial class MessageBoxEx : MaterialSkin.Controls.MaterialForm
+    {
+        MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.OK;
+
+
+        public MessageBoxEx()
+        {
+            InitializeComponent();
+        }
+
+        public string TitleString
+        {
+            set
+            {
+                this.Text = value;
+            }
+            get
+            {
+                return this.Text;
+            }
+        }
+
+        public string ContentString
+        {
+            set
+            {
+                labelContent.Text = value;
+                // Centres the label horizontally, e.g. form width 290 and label width 41 give x =
+                // 124.
+                labelContent.Location = new Point((Width - labelContent.Width) / 2, labelContent.Location.Y);
+                // 19 is the one-line label height; the label wraps at 260 wide, so extra height
+                // means extra lines.
+                if (labelContent.Height > 19)
+                {
+                    // Grows the form by the extra lines and pins it there, e.g. label height 57
+                    // gives form height 190 + 38 = 228.
+                    MaximumSize = new System.Drawing.Size(Width, Height + labelContent.Height - 19);
+                    MinimumSize = MaximumSize;
+                }
+            }
+            get
+            {
+                return labelContent.Text;
+            }
+        }
+
+        public string ButtonConfirmText
+        {
+            set
+            {
+                buttonConfirm.Text = value;
+            }
+            get
+            {
+                return buttonConfirm.Text;
+            }
+        }
+
+        public MessageBoxButtons MessageBoxButton
+        {
+            set
+            {
+                buttons = value;
+                // Only x changes; the buttons are anchored to the bottom, so y follows the form
+                // height.
+                int y = buttonConfirm.Location.Y;
+                switch (value)
+                {
+                    case MessageBoxButtons.OK:
+                        buttonCancel.Visible = false;
+                        buttonConfirm.Location = new Point(108, y);
+                        buttonConfirm.Text = "确定";
+                        break;
+                    case MessageBoxButtons.OKCancel:
+                        buttonCancel.Visible = true;
+                        // Confirm moves right so it ends at 199, leaving a gap of 6 before cancel
+                        // at 205.
+                        buttonConfirm.Location = new Point(134, y);
+                        buttonConfirm.Text = "确定";
+                        buttonCancel.Text = "取消";
+                        break;
+                    case MessageBoxButtons.YesNo:
+                        buttonCancel.Visible = true;
+                        buttonConfirm.Location = new Point(134, y);
+                        buttonConfirm.Text = "是";
+                        buttonCancel.Text = "否";
+                        break;
+                    case MessageBoxButtons.YesNoCancel:
+                        buttonCancel.Visible = false;
+                        buttonConfirm.Visible = false;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            get
+            {
+                return buttons;
+            }
+        }
+
+        public Size ContentTextSize
+        {
+            get
+            {
+                return labelContent.Size;
+            }
+        }
+
+        /// <summary>
+        /// The overloads without an owner are not added to MaterialSkinManager.
+        /// </summary>
+        public static DialogResult Show(string text)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = string.Empty;
+            autoCloseMessageBox.ContentString = text;
+            return autoCloseMessageBox.ShowDialog();
+        }
+        public static DialogResult Show(string text, bool fixSize)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = string.Empty;
+            autoCloseMessageBox.ContentString = text;
+            if (!fixSize)
+            {
+                // Lifts the maximum size so the form can size itself to the text. The size stays
+                // held at or above MinimumSize.
+                autoCloseMessageBox.MaximumSize = new Size(1920, 1080);
+                // Example: a 260x57 label gives 332x114 before MinimumSize applies.
+                autoCloseMessageBox.Size = new Size(autoCloseMessageBox.ContentTextSize.Width + 72, autoCloseMessageBox.ContentTextSize.Height * 2);
+            }
+            return autoCloseMessageBox.ShowDialog();
+        }
+        public static DialogResult Show(string text, string title)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = title;
+            autoCloseMessageBox.ContentString = text;
+            return autoCloseMessageBox.ShowDialog();
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = string.Empty;
+            autoCloseMessageBox.ContentString = text;
+            //Dialogform将会继承父窗口的皮肤，关闭后皮肤不会改变
+            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
+            return autoCloseMessageBox.ShowDialog(owner);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string title)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = title;
+            autoCloseMessageBox.ContentString = text;
+            //将会继承父窗口的皮肤，关闭后皮肤不会改变
+            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
+            return autoCloseMessageBox.ShowDialog(owner);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string title, Size size)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            // The limits are set before Size so the requested size is not clamped to the
+            // designer's 290x190. ContentString comes after, so centring and wrap growth use the
+            // new size.
+            autoCloseMessageBox.MaximumSize = size;
+            autoCloseMessageBox.MinimumSize = size;
+            autoCloseMessageBox.Size = size;
+            autoCloseMessageBox.TitleString = title;
+            autoCloseMessageBox.ContentString = text;
+            //将会继承父窗口的皮肤，关闭后皮肤不会改变
+            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
+            return autoCloseMessageBox.ShowDialog(owner);
+        }
+
+
+        public static DialogResult Show(IWin32Window owner, string text, string title, MessageBoxButtons buttons)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = title;
+            autoCloseMessageBox.ContentString = text;
+            autoCloseMessageBox.MessageBoxButton = buttons;
+            //将会继承父窗口的皮肤，关闭后皮肤不会改变
+            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
+            return autoCloseMessageBox.ShowDialog(owner);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string title, string buttonConfirmText)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = title;
+            autoCloseMessageBox.ContentString = text;
+            autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
+            //将会继承父窗口的皮肤，关闭后皮肤不会改变
+            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
+            return autoCloseMessageBox.ShowDialog(owner);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string title, string buttonConfirmText, MessageBoxButtons buttons)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = title;
+            autoCloseMessageBox.ContentString = text;
+            autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
+            autoCloseMessageBox.MessageBoxButton = buttons;
+            //将会继承父窗口的皮肤，关闭后皮肤不会改变
+            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
+            return autoCloseMessageBox.ShowDialog(owner);
+        }
+
+        public event EventHandler buttonConfirmClicked;
+
+        public static DialogResult Show(IWin32Window owner, string text, string title, string buttonConfirmText, MessageBoxButtons buttons, EventHandler confirmEventFunction)
+        {
+            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            autoCloseMessageBox.TitleString = title;
+            autoCloseMessageBox.ContentString = text;
+            autoCloseMessageBox.MessageBoxButton = buttons;
+            // This is set after MessageBoxButton, because that setter rewrites the confirm text
+            // for OK, OKCancel and YesNo.
+            autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
+            // Runs only on confirm, including Enter through AcceptButton. Cancel and Escape never
+            // invoke it.
+            autoCloseMessageBox.buttonConfirmClicked += confirmEventFunction;
+            //将会继承父窗口的皮肤，关闭后皮肤不会改变
+            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
+            return autoCloseMessageBox.ShowDialog(owner);
+        }
+
+        private void buttonConfirm_Click(object sender, EventArgs e)
+        {
+            // The null check is needed because only one overload subscribes a handler.
+            if (buttonConfirmClicked != null)
+                buttonConfirmClicked(this, EventArgs.Empty);
+            // The handler has already run when the result is set, so it cannot stop the dialog
+            // closing.
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            // Escape reaches here through CancelButton.
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+    }
+}
