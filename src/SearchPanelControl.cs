@@ -111,7 +111,7 @@ namespace SylaLor.Controls
                 // 如果大于4个，实例化新按键
                 if (value > 4)
                 {
-                    for (int i = 4; i < value; i++)
+                    for (int i = panelConditionButton.Controls.Count; i < value; i++)
                     {
                         Button button = new Button();
                         button.BackColor = this.ColorTheme.PrimaryColor;

@@ -1,0 +1,70 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SylaLor.Controls.Tests
+{
+    public class MessageBoxExTests
+    {
+        /// <summary>
+        /// Opens the dialog through show and, once it is open, presses its button with the given
+        /// text. Returns what show returned and the dialog's text.
+        /// </summary>
+        private static DialogResult ShowAndPress(string buttonText, Func<IWin32Window, DialogResult> show, out string shownText)
+        {
+            string text = null;
+            using (TestForm owner = new TestForm())
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        MessageBoxEx dialog = form as MessageBoxEx;
+                        if (dialog != null && dialog.Visible)
+                        {
+                            timer.Stop();
+                            text = dialog.TitleString + ":" + dialog.ContentString;
+                            TestForm.FindButton(dialog, buttonText).PerformClick();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                DialogResult result = show(owner.Form);
+                shownText = text;
+                return result;
+            }
+        }
+
+        [Fact]
+        public void ConfirmReturnsOkAndRunsTheHandler()
+        {
+            int confirmed = 0;
+            string shown;
+
+            DialogResult result = ShowAndPress("好的",
+                owner => MessageBoxEx.Show(owner, "内容", "标题", "好的", MessageBoxButtons.OKCancel, (sender, e) => confirmed++),
+                out shown);
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(1, confirmed);
+            Assert.Equal("标题:内容", shown);
+        }
+
+        [Fact]
+        public void CancelReturnsCancelWithoutTheHandler()
+        {
+            int confirmed = 0;
+            string shown;
+
+            DialogResult result = ShowAndPress("取消",
+                owner => MessageBoxEx.Show(owner, "内容", "标题", "好的", MessageBoxButtons.OKCancel, (sender, e) => confirmed++),
+                out shown);
+
+            Assert.Equal(DialogResult.Cancel, result);
+            Assert.Equal(0, confirmed);
+        }
+    }
+}
