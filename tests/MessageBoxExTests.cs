@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,11 +6,12 @@ namespace SylaLor.Controls.Tests
     public class MessageBoxExTests
     {
         /// <summary>
-        /// Opens the dialog through show and, once it is open, presses its button with the given
-        /// text. Returns what show returned and the dialog's text.
+        /// Opens the dialog with a confirm handler and, once it is open, presses its button with
+        /// the given text. Returns the dialog's result, how often the handler ran and its text.
         /// </summary>
-        private static DialogResult ShowAndPress(string buttonText, Func<IWin32Window, DialogResult> show, out string shownText)
+        private static DialogResult ShowAndPress(string buttonText, out int confirmed, out string shownText)
         {
+            int handled = 0;
             string text = null;
             using (TestForm owner = new TestForm())
             using (Timer timer = new Timer())
@@ -32,7 +32,8 @@ namespace SylaLor.Controls.Tests
                     }
                 };
                 timer.Start();
-                DialogResult result = show(owner.Form);
+                DialogResult result = MessageBoxEx.Show(owner.Form, "内容", "标题", "好的", MessageBoxButtons.OKCancel, (sender, e) => handled++);
+                confirmed = handled;
                 shownText = text;
                 return result;
             }
@@ -41,12 +42,10 @@ namespace SylaLor.Controls.Tests
         [Fact]
         public void ConfirmReturnsOkAndRunsTheHandler()
         {
-            int confirmed = 0;
+            int confirmed;
             string shown;
 
-            DialogResult result = ShowAndPress("好的",
-                owner => MessageBoxEx.Show(owner, "内容", "标题", "好的", MessageBoxButtons.OKCancel, (sender, e) => confirmed++),
-                out shown);
+            DialogResult result = ShowAndPress("好的", out confirmed, out shown);
 
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(1, confirmed);
@@ -56,12 +55,10 @@ namespace SylaLor.Controls.Tests
         [Fact]
         public void CancelReturnsCancelWithoutTheHandler()
         {
-            int confirmed = 0;
+            int confirmed;
             string shown;
 
-            DialogResult result = ShowAndPress("取消",
-                owner => MessageBoxEx.Show(owner, "内容", "标题", "好的", MessageBoxButtons.OKCancel, (sender, e) => confirmed++),
-                out shown);
+            DialogResult result = ShowAndPress("取消", out confirmed, out shown);
 
             Assert.Equal(DialogResult.Cancel, result);
             Assert.Equal(0, confirmed);
