@@ -314,7 +314,7 @@ namespace SylaLor.Controls
         /// <summary>
         /// The item is appended and then moved with SetChildIndex. Example with 3 buttons:
         /// Insert(1, x) adds x at 3, moves it to 1, and the former 1 and 2 shift to 2 and 3.
-        /// Insert(9, x) leaves x at 3, but the event still reports 9.
+        /// Insert(9, x) leaves x at 3, and the event reports 3.
         /// </summary>
         public void Insert(int index, ButtonItem item)
         {
@@ -327,7 +327,7 @@ namespace SylaLor.Controls
             if (index >= 0 && index < m_controlCollection.Count)
                 m_controlCollection.SetChildIndex(item, index);
 
-            OnItemAdded(new ButtonItemChangedEventArgs(index, item));
+            OnItemAdded(new ButtonItemChangedEventArgs(m_controlCollection.IndexOf(item), item));
             OnListChanged();
         }
 

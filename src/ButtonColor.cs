@@ -196,6 +196,11 @@ namespace SylaLor.Controls
         }
 
         /// <summary>
+        /// The font of every skinned button, one instance shared by all of them.
+        /// </summary>
+        private static readonly Font ButtonFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+
+        /// <summary>
         /// 设置按钮颜色
         /// </summary>
         /// <param name="button"></param>
@@ -215,8 +220,7 @@ namespace SylaLor.Controls
             button.FlatAppearance.MouseDownBackColor = color.MouseDownBackColor;
             button.FlatAppearance.MouseOverBackColor = color.PrimaryColor;
             button.FlatStyle = FlatStyle.Flat;
-            // A new Font is created on every call and is not shared between buttons.
-            button.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            button.Font = ButtonFont;
             button.ForeColor = color.PrimaryColor;
             button.GlowColor = color.GlowColor;
             button.InnerBorderColor = Color.Transparent;

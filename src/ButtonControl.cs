@@ -103,8 +103,11 @@ namespace SylaLor.Controls
                         btn.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom);
                         btn.Location = new Point(startLocation, 0);
                         btn.Size = new Size(width, this.Height);
-                        // Handlers are added on every call, never replaced. A button wired twice
-                        // raises ButtonClicked twice per click.
+                        // Any earlier wiring is removed first, so a button is wired once however
+                        // often this runs.
+                        btn.MouseEnter -= new System.EventHandler(skinButton_MouseEnter);
+                        btn.MouseLeave -= new System.EventHandler(skinButton_MouseLeave);
+                        btn.Click -= new System.EventHandler(skinButton_Click);
                         btn.MouseEnter += new System.EventHandler(skinButton_MouseEnter);
                         btn.MouseLeave += new System.EventHandler(skinButton_MouseLeave);
                         btn.Click += new System.EventHandler(skinButton_Click);

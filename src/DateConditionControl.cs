@@ -314,6 +314,8 @@ namespace SylaLor.Controls
             {
                 if (value != null)
                 {
+                    // Unhooks the current calendar first, so only the new one drives this control.
+                    Calendar = null;
                     monthCalendar = value;
                     // Location is in the parent's coordinates, so the calendar lands directly
                     // under this control only when both share a parent. The position is set once,
@@ -340,17 +342,17 @@ namespace SylaLor.Controls
         {
             InitializeComponent();
 
-            // Starts at 335 wide, which is the sum of all six quick button widths
+            // Starts at 335 wide with all six quick buttons shown, the sum of their widths
             // (44+44+55+64+64+64). Width changes in the Show* setters are clamped to the range 168
             // to 335.
             Size = new System.Drawing.Size(MaximumSize.Width, MinimumSize.Height);
 
-            showToday = false;
-            showYesterday = false;
-            showMonth = false;
-            showWeek = false;
-            showThreeMonth = false;
-            showYear = false;
+            showToday = buttonToday.Visible = true;
+            showYesterday = buttonYesterday.Visible = true;
+            showMonth = buttonMonth.Visible = true;
+            showWeek = buttonWeek.Visible = true;
+            showThreeMonth = buttonThreeMonth.Visible = true;
+            showYear = buttonYear.Visible = true;
             monthCalenderCanVisible = true;
             isSelectingStartDt = true;
 

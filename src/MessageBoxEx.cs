@@ -86,15 +86,13 @@ namespace SylaLor.Controls
                         buttonConfirm.Text = "确定";
                         buttonCancel.Text = "取消";
                         break;
+                    // YesNoCancel shows Yes and No too; closing the dialog gives Cancel.
                     case MessageBoxButtons.YesNo:
+                    case MessageBoxButtons.YesNoCancel:
                         buttonCancel.Visible = true;
                         buttonConfirm.Location = new Point(134, y);
                         buttonConfirm.Text = "是";
                         buttonCancel.Text = "否";
-                        break;
-                    case MessageBoxButtons.YesNoCancel:
-                        buttonCancel.Visible = false;
-                        buttonConfirm.Visible = false;
                         break;
                     default:
                         break;
@@ -211,8 +209,8 @@ namespace SylaLor.Controls
             MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
             autoCloseMessageBox.TitleString = title;
             autoCloseMessageBox.ContentString = text;
-            autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
             autoCloseMessageBox.MessageBoxButton = buttons;
+            autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
             //将会继承父窗口的皮肤，关闭后皮肤不会改变
             MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
             return autoCloseMessageBox.ShowDialog(owner);
@@ -227,7 +225,7 @@ namespace SylaLor.Controls
             autoCloseMessageBox.ContentString = text;
             autoCloseMessageBox.MessageBoxButton = buttons;
             // This is set after MessageBoxButton, because that setter rewrites the confirm text
-            // for OK, OKCancel and YesNo.
+            // for OK, OKCancel, YesNo and YesNoCancel.
             autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
             // Runs only on confirm, including Enter through AcceptButton. Cancel and Escape never
             // invoke it.
@@ -244,14 +242,14 @@ namespace SylaLor.Controls
                 buttonConfirmClicked(this, EventArgs.Empty);
             // The handler has already run when the result is set, so it cannot stop the dialog
             // closing.
-            DialogResult = DialogResult.OK;
+            DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
             Close();
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             // Escape reaches here through CancelButton.
-            DialogResult = DialogResult.Cancel;
+            DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.No : DialogResult.Cancel;
             Close();
         }
     }

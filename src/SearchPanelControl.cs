@@ -78,15 +78,15 @@ namespace SylaLor.Controls
                 // selections. Any other value resets them below.
                 if (searchConditionCount == value) return;
 
-                // Only tabs beyond the first four are ever removed; the four designer buttons
-                // always stay. For example, going from 7 to 5 removes indices 6 and 5, and going
-                // from 7 to 2 removes 6, 5 and 4.
+                // Only tabs beyond the first four are ever removed, and disposing a tab removes it
+                // from the panel; the four designer buttons always stay. For example, going from 7
+                // to 5 removes indices 6 and 5, and going from 7 to 2 removes 6, 5 and 4.
                 if (value < searchConditionCount && searchConditionCount > 4)
                 {
                     int targetCount = value <= 4 ? 4 : value;
 
                     for (int i = searchConditionCount - 1; i >= targetCount; i--)
-                        panelConditionButton.Controls.RemoveAt(i);
+                        panelConditionButton.Controls[i].Dispose();
                 }
 
                 // 修改搜索条件个数
@@ -118,7 +118,7 @@ namespace SylaLor.Controls
                         button.Cursor = System.Windows.Forms.Cursors.Default;
                         button.FlatAppearance.BorderSize = 0;
                         button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-                        button.Font = new System.Drawing.Font("微软雅黑", 9.25f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                        button.Font = RegularButtonFont;
                         button.ForeColor = System.Drawing.Color.White;
                         button.Location = new System.Drawing.Point(i * tabWidth, 0);
                         button.Name = "button1";
@@ -421,6 +421,7 @@ namespace SylaLor.Controls
             // The current tab is always underlined. For index 2 with width 72, the line runs from
             // x = 144 to 216.
             e.Graphics.DrawLine(pen, this.CurrentSelectedSearchIndex * tabWidth, 0, this.CurrentSelectedSearchIndex * tabWidth + tabWidth, 0);
+            pen.Dispose();
         }
         /// <summary>
         /// 当键盘按下时导致的事件

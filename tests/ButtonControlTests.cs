@@ -25,15 +25,16 @@ namespace SylaLor.Controls.Tests
             ButtonControl control = CreateWithButtons(3);
             using (new TestForm(control))
             {
-                int clicked = -1;
-                control.ButtonClicked += (sender, e) => clicked = e.Index;
+                List<int> clicked = new List<int>();
+                control.ButtonClicked += (sender, e) => clicked.Add(e.Index);
 
                 Assert.Equal(new[] { 0, 73, 146 }, new[] { control.ButtonList[0].Left, control.ButtonList[1].Left, control.ButtonList[2].Left });
                 Assert.Equal(63, control.ButtonList[2].Width);
 
+                control.SetButtons();
                 control.ButtonList[2].PerformClick();
 
-                Assert.Equal(2, clicked);
+                Assert.Equal(new[] { 2 }, clicked);
             }
         }
 
@@ -72,7 +73,7 @@ namespace SylaLor.Controls.Tests
                 ButtonItem last = new ButtonItem();
                 control.ButtonList.Insert(9, last);
 
-                Assert.Equal(new[] { 1, 9 }, added);
+                Assert.Equal(new[] { 1, 3 }, added);
                 Assert.Same(middle, control.ButtonList[1]);
                 Assert.Equal(3, control.ButtonList.IndexOf(last));
                 Assert.Equal(new[] { 0, 55, 110, 165 }, new[] { control.ButtonList[0].Left, middle.Left, control.ButtonList[2].Left, last.Left });

@@ -124,12 +124,16 @@ namespace SylaLor.Controls.Tests
             DateConditionControl control = new DateConditionControl();
             using (new TestForm(control))
             {
+                control.ShowToday = false;
+                Assert.False(TestForm.FindButton(control, "今天").Visible);
+                Assert.Equal(291, control.Width);
+
                 control.ShowToday = true;
                 Assert.Equal(335, control.Width);
 
-                control.Width = control.MinimumSize.Width;
-                control.ShowYesterday = true;
-                control.ShowWeek = true;
+                control.ShowYear = false;
+                control.ShowThreeMonth = false;
+                control.ShowMonth = false;
                 Assert.Equal(168, control.Width);
 
                 control.ShowMonth = true;

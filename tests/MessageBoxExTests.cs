@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,12 +7,11 @@ namespace SylaLor.Controls.Tests
     public class MessageBoxExTests
     {
         /// <summary>
-        /// Opens the dialog with a confirm handler and, once it is open, presses its button with
-        /// the given text. Returns the dialog's result, how often the handler ran and its text.
+        /// Opens the dialog through show and, once it is open, presses its button with the given
+        /// text, or closes it when no such button is shown. Returns the dialog's result and text.
         /// </summary>
-        private static DialogResult ShowAndPress(string buttonText, out int confirmed, out string shownText)
+        private static DialogResult ShowAndPress(Func<IWin32Window, DialogResult> show, string buttonText, out string shownText)
         {
-            int handled = 0;
             string text = null;
             using (TestForm owner = new TestForm())
             using (Timer timer = new Timer())
@@ -26,14 +26,21 @@ namespace SylaLor.Controls.Tests
                         {
                             timer.Stop();
                             text = dialog.TitleString + ":" + dialog.ContentString;
-                            TestForm.FindButton(dialog, buttonText).PerformClick();
+                            Button button = TestForm.FindButton(dialog, buttonText);
+                            if (button != null && button.Visible)
+                            {
+                                button.PerformClick();
+                            }
+                            else
+                            {
+                                dialog.Close();
+                            }
                             return;
                         }
                     }
                 };
                 timer.Start();
-                DialogResult result = MessageBoxEx.Show(owner.Form, "内容", "标题", "好的", MessageBoxButtons.OKCancel, (sender, e) => handled++);
-                confirmed = handled;
+                DialogResult result = show(owner.Form);
                 shownText = text;
                 return result;
             }
@@ -42,10 +49,10 @@ namespace SylaLor.Controls.Tests
         [Fact]
         public void ConfirmReturnsOkAndRunsTheHandler()
         {
-            int confirmed;
+            int confirmed = 0;
             string shown;
 
-            DialogResult result = ShowAndPress("好的", out confirmed, out shown);
+            DialogResult result = ShowAndPress(owner => MessageBoxEx.Show(owner, "内容", "标题", "好的", MessageBoxButtons.OKCancel, (sender, e) => confirmed++), "好的", out shown);
 
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(1, confirmed);
@@ -55,13 +62,30 @@ namespace SylaLor.Controls.Tests
         [Fact]
         public void CancelReturnsCancelWithoutTheHandler()
         {
-            int confirmed;
+            int confirmed = 0;
             string shown;
 
-            DialogResult result = ShowAndPress("取消", out confirmed, out shown);
+            DialogResult result = ShowAndPress(owner => MessageBoxEx.Show(owner, "内容", "标题", "好的", MessageBoxButtons.OKCancel, (sender, e) => confirmed++), "取消", out shown);
 
             Assert.Equal(DialogResult.Cancel, result);
             Assert.Equal(0, confirmed);
+        }
+
+        [Fact]
+        public void ConfirmTextIsKeptAlongsideTheButtons()
+        {
+            string shown;
+
+            Assert.Equal(DialogResult.OK, ShowAndPress(owner => MessageBoxEx.Show(owner, "内容", "标题", "好的", MessageBoxButtons.OKCancel), "好的", out shown));
+        }
+
+        [Fact]
+        public void YesNoButtonsAreShownAndReturnYesAndNo()
+        {
+            string shown;
+
+            Assert.Equal(DialogResult.Yes, ShowAndPress(owner => MessageBoxEx.Show(owner, "内容", "标题", MessageBoxButtons.YesNo), "是", out shown));
+            Assert.Equal(DialogResult.No, ShowAndPress(owner => MessageBoxEx.Show(owner, "内容", "标题", MessageBoxButtons.YesNoCancel), "否", out shown));
         }
     }
 }
