@@ -117,122 +117,122 @@ namespace SylaLor.Controls
         /// </summary>
         public static DialogResult Show(string text)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = string.Empty;
-            autoCloseMessageBox.ContentString = text;
-            return autoCloseMessageBox.ShowDialog();
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = string.Empty;
+            messageBox.ContentString = text;
+            return messageBox.ShowDialog();
         }
         public static DialogResult Show(string text, bool fixSize)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = string.Empty;
-            autoCloseMessageBox.ContentString = text;
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = string.Empty;
+            messageBox.ContentString = text;
             if (!fixSize)
             {
                 // Lifts the maximum size so the form can size itself to the text. The size stays
                 // held at or above MinimumSize.
-                autoCloseMessageBox.MaximumSize = new Size(1920, 1080);
+                messageBox.MaximumSize = new Size(1920, 1080);
                 // Example: a 260x57 label gives 332x114 before MinimumSize applies.
-                autoCloseMessageBox.Size = new Size(autoCloseMessageBox.ContentTextSize.Width + 72, autoCloseMessageBox.ContentTextSize.Height * 2);
+                messageBox.Size = new Size(messageBox.ContentTextSize.Width + 72, messageBox.ContentTextSize.Height * 2);
             }
-            return autoCloseMessageBox.ShowDialog();
+            return messageBox.ShowDialog();
         }
         public static DialogResult Show(string text, string title)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = title;
-            autoCloseMessageBox.ContentString = text;
-            return autoCloseMessageBox.ShowDialog();
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = title;
+            messageBox.ContentString = text;
+            return messageBox.ShowDialog();
         }
 
         public static DialogResult Show(IWin32Window owner, string text)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = string.Empty;
-            autoCloseMessageBox.ContentString = text;
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = string.Empty;
+            messageBox.ContentString = text;
             //Dialogform将会继承父窗口的皮肤，关闭后皮肤不会改变
-            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
-            return autoCloseMessageBox.ShowDialog(owner);
+            MaterialSkinManager.Instance.AddFormToManage(messageBox);
+            return messageBox.ShowDialog(owner);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string title)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = title;
-            autoCloseMessageBox.ContentString = text;
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = title;
+            messageBox.ContentString = text;
             //将会继承父窗口的皮肤，关闭后皮肤不会改变
-            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
-            return autoCloseMessageBox.ShowDialog(owner);
+            MaterialSkinManager.Instance.AddFormToManage(messageBox);
+            return messageBox.ShowDialog(owner);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string title, Size size)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
+            MessageBoxEx messageBox = new MessageBoxEx();
             // The limits are set before Size so the requested size is not clamped to the
             // designer's 290x190. ContentString comes after, so centring and wrap growth use the
             // new size.
-            autoCloseMessageBox.MaximumSize = size;
-            autoCloseMessageBox.MinimumSize = size;
-            autoCloseMessageBox.Size = size;
-            autoCloseMessageBox.TitleString = title;
-            autoCloseMessageBox.ContentString = text;
+            messageBox.MaximumSize = size;
+            messageBox.MinimumSize = size;
+            messageBox.Size = size;
+            messageBox.TitleString = title;
+            messageBox.ContentString = text;
             //将会继承父窗口的皮肤，关闭后皮肤不会改变
-            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
-            return autoCloseMessageBox.ShowDialog(owner);
+            MaterialSkinManager.Instance.AddFormToManage(messageBox);
+            return messageBox.ShowDialog(owner);
         }
 
 
         public static DialogResult Show(IWin32Window owner, string text, string title, MessageBoxButtons buttons)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = title;
-            autoCloseMessageBox.ContentString = text;
-            autoCloseMessageBox.MessageBoxButton = buttons;
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = title;
+            messageBox.ContentString = text;
+            messageBox.MessageBoxButton = buttons;
             //将会继承父窗口的皮肤，关闭后皮肤不会改变
-            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
-            return autoCloseMessageBox.ShowDialog(owner);
+            MaterialSkinManager.Instance.AddFormToManage(messageBox);
+            return messageBox.ShowDialog(owner);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string title, string buttonConfirmText)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = title;
-            autoCloseMessageBox.ContentString = text;
-            autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = title;
+            messageBox.ContentString = text;
+            messageBox.ButtonConfirmText = buttonConfirmText;
             //将会继承父窗口的皮肤，关闭后皮肤不会改变
-            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
-            return autoCloseMessageBox.ShowDialog(owner);
+            MaterialSkinManager.Instance.AddFormToManage(messageBox);
+            return messageBox.ShowDialog(owner);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string title, string buttonConfirmText, MessageBoxButtons buttons)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = title;
-            autoCloseMessageBox.ContentString = text;
-            autoCloseMessageBox.MessageBoxButton = buttons;
-            autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = title;
+            messageBox.ContentString = text;
+            messageBox.MessageBoxButton = buttons;
+            messageBox.ButtonConfirmText = buttonConfirmText;
             //将会继承父窗口的皮肤，关闭后皮肤不会改变
-            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
-            return autoCloseMessageBox.ShowDialog(owner);
+            MaterialSkinManager.Instance.AddFormToManage(messageBox);
+            return messageBox.ShowDialog(owner);
         }
 
         public event EventHandler buttonConfirmClicked;
 
         public static DialogResult Show(IWin32Window owner, string text, string title, string buttonConfirmText, MessageBoxButtons buttons, EventHandler confirmEventFunction)
         {
-            MessageBoxEx autoCloseMessageBox = new MessageBoxEx();
-            autoCloseMessageBox.TitleString = title;
-            autoCloseMessageBox.ContentString = text;
-            autoCloseMessageBox.MessageBoxButton = buttons;
+            MessageBoxEx messageBox = new MessageBoxEx();
+            messageBox.TitleString = title;
+            messageBox.ContentString = text;
+            messageBox.MessageBoxButton = buttons;
             // This is set after MessageBoxButton, because that setter rewrites the confirm text
             // for OK, OKCancel, YesNo and YesNoCancel.
-            autoCloseMessageBox.ButtonConfirmText = buttonConfirmText;
+            messageBox.ButtonConfirmText = buttonConfirmText;
             // Runs only on confirm, including Enter through AcceptButton. Cancel and Escape never
             // invoke it.
-            autoCloseMessageBox.buttonConfirmClicked += confirmEventFunction;
+            messageBox.buttonConfirmClicked += confirmEventFunction;
             //将会继承父窗口的皮肤，关闭后皮肤不会改变
-            MaterialSkinManager.Instance.AddFormToManage(autoCloseMessageBox);
-            return autoCloseMessageBox.ShowDialog(owner);
+            MaterialSkinManager.Instance.AddFormToManage(messageBox);
+            return messageBox.ShowDialog(owner);
         }
 
         private void buttonConfirm_Click(object sender, EventArgs e)
