@@ -134,17 +134,17 @@ namespace SylaLor.Controls
                 }
 
                 // 记录原有的搜索条件
-                var tempTitel = new string[value];
+                var titles = new string[value];
 
                 // The current button texts are read back, so existing titles survive the resize.
-                for (int i = 0; i < tempTitel.Length; i++)
-                    tempTitel[i] = panelConditionButton.Controls[i].Text;
+                for (int i = 0; i < titles.Length; i++)
+                    titles[i] = panelConditionButton.Controls[i].Text;
 
                 // 重新复制搜索条件
-                this.SearchTitles = tempTitel;
+                this.SearchTitles = titles;
 
                 // 重新设置水印
-                string[] waterTitle = new string[tempTitel.Length];
+                string[] waterTitle = new string[titles.Length];
                 // Hints are kept for indices that still exist. Going from 4 to 6 copies the first
                 // 4 hints and leaves indices 4 and 5 null.
                 var columnCount = waterTitle.Length > this.WaterTitles.Length ? this.WaterTitles.Length : waterTitle.Length;
@@ -184,7 +184,7 @@ namespace SylaLor.Controls
 
                     var width = this.panelConditionButton.Width = this.skinTextBox.Width = this.panelConditionColor.Width = this.SearchConditionCount * value;
                     // Height is fixed at 55, and width follows the tab count, e.g. 4 × 72 = 288.
-                    var size = this.MinimumSize = this.MaximumSize = this.Size = new Size(width, 55);
+                    this.MinimumSize = this.MaximumSize = this.Size = new Size(width, 55);
 
                     for (int i = 0; i < SearchConditionCount; i++)
                     {
@@ -212,9 +212,9 @@ namespace SylaLor.Controls
             {
                 // At most SearchConditionCount titles are written. Extra values are ignored, and a
                 // shorter array leaves the remaining buttons unchanged.
-                var searchConditionCount = value.Length > this.SearchConditionCount ? this.SearchConditionCount : value.Length;
+                var count = value.Length > this.SearchConditionCount ? this.SearchConditionCount : value.Length;
 
-                for (int i = 0; i < searchConditionCount; i++)
+                for (int i = 0; i < count; i++)
                 {
                     panelConditionButton.Controls[i].Text = value[i];
                 }
@@ -361,7 +361,7 @@ namespace SylaLor.Controls
         private void panelConditionButton_SizeChanged(object sender, EventArgs e)
         {
             var width = this.panelConditionColor.Width = this.skinTextBox.Width = this.panelConditionButton.Width;
-            var size = this.MinimumSize = this.MaximumSize = this.Size = new Size(width, 55);
+            this.MinimumSize = this.MaximumSize = this.Size = new Size(width, 55);
         }
         /// <summary>
         /// 更改搜索条件
