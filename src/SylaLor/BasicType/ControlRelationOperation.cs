@@ -51,14 +51,11 @@ namespace SylaLor.BasicType
     public class ControlMapOperation
     {
         /// <summary>
-        /// The instance made on the first line is always replaced by the deserialised result.
         /// Malformed JSON throws a Newtonsoft.Json exception.
         /// </summary>
         public static ControlMaps GetControlMaps(string jsonStr)
         {
-            ControlMaps lstControlMaps = new ControlMaps();
-            lstControlMaps = Newtonsoft.Json.JsonConvert.DeserializeObject<ControlMaps>(jsonStr);
-            return lstControlMaps;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<ControlMaps>(jsonStr);
         }
         /// <summary>
         /// Reads the whole file as UTF-8. FileMode.Open throws if the file does not exist. The
