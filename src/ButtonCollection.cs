@@ -13,10 +13,6 @@ namespace SylaLor.Controls
     {
         private ButtonControl parent;
 
-        private event EventHandler<ButtonItemChangedEventArgs> ItemAddedEvent;
-        private event EventHandler<ButtonItemChangedEventArgs> ItemRemovedEvent;
-        private event EventHandler ItemClearedEvent;
-        private event EventHandler ChangeEvent;
         private Control.ControlCollection m_controlCollection;
 
         #region 构造函数
@@ -40,155 +36,17 @@ namespace SylaLor.Controls
         }
 
         #region IList 成员
-        /// <summary>
-        /// Lock-free subscribe. The combined delegate is built from a snapshot, and CompareExchange
-        /// installs it only if the field still holds that snapshot. Otherwise the loop retries with
-        /// the newer value, so concurrent subscriptions are never lost.
-        /// </summary>
-        public event EventHandler<ButtonItemChangedEventArgs> ItemAdded
-        {
-            add
-            {
-                EventHandler<ButtonItemChangedEventArgs> saveEvent;
-                EventHandler<ButtonItemChangedEventArgs> temp;
+        public event EventHandler<ButtonItemChangedEventArgs> ItemAdded;
 
-                temp = this.ItemAddedEvent;
-                do
-                {
-                    saveEvent = temp;
-                    EventHandler<ButtonItemChangedEventArgs> combinedEvent =
-                        (EventHandler<ButtonItemChangedEventArgs>)System.Delegate.Combine(saveEvent, value);
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.ItemAddedEvent, combinedEvent, saveEvent);
-                }
-                while (temp != saveEvent);
-            }
-            // Same compare-and-swap loop. Removing a handler that is not subscribed leaves the
-            // list unchanged, and the loop ends after one pass.
-            remove
-            {
-                EventHandler<ButtonItemChangedEventArgs> saveEvent;
-                EventHandler<ButtonItemChangedEventArgs> temp;
+        public event EventHandler<ButtonItemChangedEventArgs> ItemRemoved;
 
-                temp = this.ItemAddedEvent;
-                do
-                {
-                    saveEvent = temp;
-                    EventHandler<ButtonItemChangedEventArgs> removedEvent =
-                        (EventHandler<ButtonItemChangedEventArgs>)System.Delegate.Remove(saveEvent, value);
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.ItemAddedEvent, removedEvent, saveEvent);
-                }
-                while (temp != saveEvent);
-            }
-        }
-
-        /// <summary>
-        /// Same compare-and-swap pattern as ItemAdded, applied to ItemRemovedEvent.
-        /// </summary>
-        public event EventHandler<ButtonItemChangedEventArgs> ItemRemoved
-        {
-            add
-            {
-                EventHandler<ButtonItemChangedEventArgs> saveEvent;
-                EventHandler<ButtonItemChangedEventArgs> temp;
-
-                temp = this.ItemRemovedEvent;
-                do
-                {
-                    saveEvent = temp;
-                    EventHandler<ButtonItemChangedEventArgs> combinedEvent =
-                        (EventHandler<ButtonItemChangedEventArgs>)System.Delegate.Combine(saveEvent, value);
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.ItemRemovedEvent, combinedEvent, saveEvent);
-                }
-                while (temp != saveEvent);
-            }
-            remove
-            {
-                EventHandler<ButtonItemChangedEventArgs> saveEvent;
-                EventHandler<ButtonItemChangedEventArgs> temp;
-
-                temp = this.ItemRemovedEvent;
-                do
-                {
-                    saveEvent = temp;
-                    EventHandler<ButtonItemChangedEventArgs> removedEvent =
-                        (EventHandler<ButtonItemChangedEventArgs>)System.Delegate.Remove(saveEvent, value);
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.ItemRemovedEvent, removedEvent, saveEvent);
-                }
-                while (temp != saveEvent);
-            }
-        }
-
-        /// <summary>
-        /// Same compare-and-swap pattern, applied to ItemClearedEvent.
-        /// </summary>
-        public event EventHandler ItemCleared
-        {
-            add
-            {
-                EventHandler saveEvent;
-                EventHandler temp;
-
-                temp = this.ItemClearedEvent;
-                do
-                {
-                    saveEvent = temp;
-                    EventHandler combinedEvent = (EventHandler)System.Delegate.Combine(saveEvent, value);
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.ItemClearedEvent, combinedEvent, saveEvent);
-                }
-                while (temp != saveEvent);
-            }
-            remove
-            {
-                EventHandler saveEvent;
-                EventHandler temp;
-
-                temp = this.ItemClearedEvent;
-                do
-                {
-                    saveEvent = temp;
-                    EventHandler removedEvent = (EventHandler)System.Delegate.Remove(saveEvent, value);
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.ItemClearedEvent, removedEvent, saveEvent);
-                }
-                while (temp != saveEvent);
-            }
-        }
+        public event EventHandler ItemCleared;
 
         /// <summary>
         /// An event that clients can use to be notified whenever the
         /// elements of the list change.
         /// </summary>
-        public event EventHandler ListChanged
-        {
-            // Same compare-and-swap pattern, applied to ChangeEvent.
-            add
-            {
-                EventHandler saveEvent;
-                EventHandler temp;
-
-                temp = this.ChangeEvent;
-                do
-                {
-                    saveEvent = temp;
-                    EventHandler combinedEvent = (EventHandler)System.Delegate.Combine(saveEvent, value);
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.ChangeEvent, combinedEvent, saveEvent);
-                }
-                while (temp != saveEvent);
-            }
-            remove
-            {
-                EventHandler saveEvent;
-                EventHandler temp;
-
-                temp = this.ChangeEvent;
-                do
-                {
-                    saveEvent = temp;
-                    EventHandler removedEvent = (EventHandler)System.Delegate.Remove(saveEvent, value);
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.ChangeEvent, removedEvent, saveEvent);
-                }
-                while (temp != saveEvent);
-            }
-        }
+        public event EventHandler ListChanged;
 
         #endregion
 
@@ -200,26 +58,26 @@ namespace SylaLor.Controls
         /// </summary>
         private void OnItemAdded(ButtonItemChangedEventArgs e)
         {
-            if (ItemAddedEvent != null)
-                ItemAddedEvent(this, e);
+            if (ItemAdded != null)
+                ItemAdded(this, e);
         }
 
         private void OnItemRemoved(ButtonItemChangedEventArgs e)
         {
-            if (ItemRemovedEvent != null)
-                ItemRemovedEvent(this, e);
+            if (ItemRemoved != null)
+                ItemRemoved(this, e);
         }
 
         public void OnItemCleared()
         {
-            if (ItemClearedEvent != null)
-                ItemClearedEvent(this, EventArgs.Empty);
+            if (ItemCleared != null)
+                ItemCleared(this, EventArgs.Empty);
         }
 
         private void OnListChanged()
         {
-            if (ChangeEvent != null)
-                ChangeEvent(this, EventArgs.Empty);
+            if (ListChanged != null)
+                ListChanged(this, EventArgs.Empty);
         }
         #endregion
 
